@@ -356,6 +356,12 @@ public class GameUI : GSSNetworkHandlerDelegate {
         }
 	}
 
+	// Begins the welcome phase, in which Update counts the logo time down, a frame after StartLevel.
+	IEnumerator waitsometime(){
+		yield return null;
+		GlobalScripts.gameState = GlobalScripts.GameState.GameWelcome;
+	}
+
 	IEnumerator	TimeLimitSound(){
 		int i = 0;
 		while(i < 3){

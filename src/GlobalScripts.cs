@@ -16,6 +16,7 @@ public static class GlobalScripts {
     public enum GameState 
     {
         GameReady,
+        GameWelcome,
         GamePlaying
     }
     public static GameState gameState = GameState.GameReady;

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// A creature's own script; Hit_Body switches it off when the creature dies.
+/// </summary>
+public class CharterScript : MonoBehaviour {
+}
