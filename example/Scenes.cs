@@ -1,6 +1,7 @@
 // The host's part of the editor: each scene of the build laid out as its scripts' fields, lookups
 // and comments need, and each NGUI button wired to the handler it calls. No game rule lives here.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
@@ -19,9 +20,9 @@ public static class Scenes
 		for (int i = 5; i <= 9; i++) Engine.Scenes.Add(Pair("Game", Game));
 	}
 
-	static System.Collections.Generic.KeyValuePair<string, Action> Pair(string name, Action build)
+	static KeyValuePair<string, Action> Pair(string name, Action build)
 	{
-		return new System.Collections.Generic.KeyValuePair<string, Action>(name, build);
+		return new KeyValuePair<string, Action>(name, build);
 	}
 
 	static GameObject Obj(string name, GameObject parent = null, bool active = true, string tag = "Untagged")

@@ -47,7 +47,7 @@ public class GameTests
 		Type("press Replay");
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.True(Shown("sprite_logo"));
-		Assert.Equal(1, GlobalScripts.Mode == 0 ? 1 : 0);
+		Assert.Equal(0, GlobalScripts.Mode);
 	}
 
 	[Fact]

@@ -30,9 +30,9 @@ public class MenuTests
 		Type("press Play", "press 9");
 		Assert.True(Shown("panel2"));
 		Assert.False(Shown("GunSelection_panal"));
-		Type("press 3");
+		Type("press 5");
 		Assert.True(Shown("GunSelection_panal"));
-		Assert.Equal(2, GlobalScripts.CurrLevelIndex);
+		Assert.Equal(4, GlobalScripts.CurrLevelIndex);
 	}
 
 	[Fact]

@@ -35,6 +35,7 @@ public class TitleTests
 		Assert.False(Shown("dialogexit"));
 		Assert.True(Shown("play"));
 		Assert.True(Shown("moreapps"));
+		Assert.True(Shown("feedback"));
 		Type("key Escape", "click yes");
 		Assert.True(Engine.quitRequested);
 	}
