@@ -215,8 +215,9 @@ public class GameUI : GSSNetworkHandlerDelegate {
 			Logo_time -= Time.deltaTime;
 		}
 
-		// Escape pauses only while playing normally, and only after GamePlay has set val.
-		if (Input.GetKeyDown (KeyCode.Escape) && GlobalScripts.Mode == 0 && val) {
+		// Escape pauses only while playing normally, not once the level is won, and only after
+		// GamePlay has set val.
+		if (Input.GetKeyDown (KeyCode.Escape) && GlobalScripts.Mode == 0 && val && !GlobalScripts.Levelsuccesflag) {
 			StopFunc();	
 		}
 
@@ -391,6 +392,10 @@ public class GameUI : GSSNetworkHandlerDelegate {
 	}
 
 	public void Main_Button() {
+		if (GlobalScripts.soundBool == true) 
+		{
+			AudioListener.volume = 1;
+		}
 		Time.timeScale = 1;
 		GlobalScripts.Mode = 0;
 		Application.LoadLevel(0);
@@ -427,10 +432,20 @@ public class GameUI : GSSNetworkHandlerDelegate {
 	}
 
 	public void Menu_Button() {
+		if (GlobalScripts.soundBool == true) 
+		{
+			AudioListener.volume = 1;
+		}
+		Time.timeScale = 1;
 		Application.LoadLevel(0);
 	}
 
 	public void back_Button() {
+		if (GlobalScripts.soundBool == true) 
+		{
+			AudioListener.volume = 1;
+		}
+		Time.timeScale = 1;
 		GlobalScripts.BackValueMissionStatement = 1;
 		Application.LoadLevel(0);
 	}
@@ -484,6 +499,8 @@ public class GameUI : GSSNetworkHandlerDelegate {
 
         Gun.number_of_missiles = 3;
         Hit_Body.headshot_count = 0;
+        Hit_Body.count = 0;
+        Hit_Body.diamond = 0;
         Hit_Body.token1 = 0;
         Hit_Body.token2 = 0;
         Hit_Body.token3 = 0;

@@ -50,12 +50,12 @@ public class Hit_Body : AS_BulletHiter {
 		/// Running score shared by all instances. It lives only in memory, unlike Money, which is
 		/// written to PlayerPrefs.
 		/// </summary>
-		static int count=0;
+		public static int count=0;
 		/// <summary>
 		/// Gem counter shared by all instances. It rises by one on every accepted hit on any
 		/// creature, whatever the body part.
 		/// </summary>
-		static int diamond=0;
+		public static int diamond=0;
 		public GameObject healthbar;
 		/// <summary>
 		/// Life icons for this instance's bar. Icon i stays visible while i is below the creature's
@@ -115,9 +115,7 @@ public class Hit_Body : AS_BulletHiter {
 								// after the hit, life and gem counters have already changed.
 								GameObject.FindWithTag ("PlayerManager").GetComponent<PlayerManage> ().Body_PartName.text = "Body Shot: $20";
 								GameObject.FindWithTag ("PlayerManager").GetComponent<PlayerManage> ().Body_PartParent.SetActive (true);
-								// Fade hides the popup 1.5 s later. Every hit starts its own
-								// timer. With two hits 1.0 s apart, the first timer hides the
-								// popup 0.5 s after the second hit showed it.
+								// Fade hides the popup 1.5 s after the latest hit.
 								StartCoroutine ("Fade");
 								// Score values are body 20, head 30 and legs 10. Example: body,
 								// head and legs on one creature add 60 to count and 60 to Money.
@@ -1481,14 +1479,18 @@ IEnumerator Wait()
 		
 }
 		
+		static int fades = 0;
 		/// <summary>
-		/// Hides the body-part popup 1.5 s after a hit. The tag lookup happens again after the
-		/// wait, so the PlayerManager object must still exist then.
+		/// Hides the body-part popup 1.5 s after a hit, unless a later hit has started another
+		/// Fade. The tag lookup happens again after the wait, so the PlayerManager object must
+		/// still exist then.
 		/// </summary>
 		IEnumerator Fade()
 		{
+			int fade = ++fades;
 			yield return new WaitForSeconds(1.5f);
 			
+			if (fade == fades)
 			GameObject.FindWithTag ("PlayerManager").GetComponent<PlayerManage> ().Body_PartParent.SetActive (false);
 				
 			

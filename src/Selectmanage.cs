@@ -107,26 +107,29 @@ public class Selectmanage: GSSNetworkHandlerDelegate {
 		// A purchase needs a left click on a 3D collider, matched by its object name.
 		if (Physics.Raycast(ray, out hit) &&  Input.GetMouseButtonDown(0) == true) {
 			Debug.Log (hit.collider.name);
+			money = PlayerPrefs.GetInt("Money");
 			if(hit.collider.name == "buy3"){
 				Debug.Log("BUY3");
 				if(money >= 300){
 					money = money - 300;
 					PlayerPrefs.SetInt("Money",money);
 					gunLockPanel.gameObject.SetActive(false);
-					PlayerPrefs.SetInt ("Gun Pass", count++);
+					PlayerPrefs.SetInt ("Gun Pass", count);
 					GlobalScripts.currIndex = true;
 					ContinueBtn[0].gameObject.SetActive (true);
 					ContinueBtn[1].gameObject.SetActive (false);
+					PlayerPrefs.SetInt("purchased3",1);
 				}
 			}
 			if(hit.collider.name == "buy4" && money >= 700){
 				money = money - 700;
 				PlayerPrefs.SetInt("Money",money);
 				gunLockPanel.gameObject.SetActive(false);
-				PlayerPrefs.SetInt ("Gun Pass", count++);
+				PlayerPrefs.SetInt ("Gun Pass", count);
 				GlobalScripts.currIndex = true;
 				ContinueBtn[0].gameObject.SetActive (true);
 				ContinueBtn[1].gameObject.SetActive (false);
+				PlayerPrefs.SetInt("purchased4",1);
 			}
 		}
 		//-------------------------------

@@ -70,7 +70,7 @@ public class mainmenu : PelderixAdSdk.PELDERIXNetworkHandlerDelegate {
 				if(hit.collider.name=="feedback"){
 					AdNetworkID_Android.SendFeedbackMail();
 				}
-				if(hit.collider.name=="exit"){
+				if(hit.collider.name=="exit" && Application.platform == RuntimePlatform.Android){
 						exitClassObject.Call("ShowExitDialog");
 				}
 				if(hit.collider.gameObject==yes){

@@ -100,6 +100,8 @@ public class GameTests
 		Assert.Equal("Score: 300", Get("money").GetComponent<TextMesh>().text);
 		Assert.Equal("Gems: 15", Get("dimond").GetComponent<TextMesh>().text);
 		Assert.Equal(0f, UnityEngine.Time.timeScale);
+		Type("key Escape");
+		Assert.False(Shown("Pause_Panel"));
 	}
 
 	[Fact]
@@ -191,16 +193,20 @@ public class GameTests
 		Type("press Pause", "press Menu");
 		Assert.Equal(0, Application.loadedLevel);
 		Assert.Equal(1f, UnityEngine.Time.timeScale);
+		Assert.Equal(1f, AudioListener.volume);
 		Assert.True(Shown("panel1"));
 
 		Level(0);
 		Type("press Pause", "press Back");
 		Assert.True(Shown("GunSelection_panal"));
+		Assert.Equal(1f, UnityEngine.Time.timeScale);
+		Assert.Equal(1f, AudioListener.volume);
 
 		Level(0);
 		Get("GameUIManager").GetComponent<GameUI>().GameOver();
 		Type("wait 0.1", "press Menu");
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal(1f, UnityEngine.Time.timeScale);
 	}
 
 	[Fact]

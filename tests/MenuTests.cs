@@ -92,6 +92,17 @@ public class MenuTests
 		Assert.Equal(0, Pref("Money"));
 		Assert.Equal(1, Pref("purchased4"));
 		Assert.Equal(3, Pref("Gun Pass"));
+
+		Play.Start("Menu", ("Money", 300));
+		Type("press Play", "press 1", "press 1", "press 1", "click buy3");
+		Assert.Equal(0, Pref("Money"));
+		Assert.Equal(1, Pref("purchased3"));
+		Assert.Equal(2, Selectmanage.count);
+
+		Play.Start("Menu", ("Money", 700));
+		Type("press Play", "press 1", "press 1", "press 1", "press 1", "click buy4", "press 1");
+		Assert.Equal(1, Pref("purchased4"));
+		Assert.True(Shown("Gun4"));
 	}
 
 	[Fact]
