@@ -32,8 +32,8 @@ public class Selectmanage: GSSNetworkHandlerDelegate {
 
 		//tenlogixAds............................................
 		if (!TenlogixAds.tenlogixAdsSdk_initialized) {
-			// A value of -1 keeps the screen from dimming while the menu is open.
-			Screen.sleepTimeout = -1;
+			// Keeps the screen from dimming while the menu is open.
+			Screen.sleepTimeout = SleepTimeout.NeverSleep;
 			// The handler reports back through NetworkCallSuccess or NetworkCallFailure, which
 			// then initialise the SDK.
 			NetworkHandler networkHandler = new NetworkHandler(this); // whichever class extends GSSNetworkHandlerDelegate
