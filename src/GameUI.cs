@@ -172,12 +172,7 @@ public class GameUI : GSSNetworkHandlerDelegate {
 	
 		int minutes = (int)(sec / 60);	//minutes
 		int seconds = (int) (sec - minutes * 60);	//seconds
-		int milisec = (int) ((sec - (int)sec) * 100);	//milliseconds
 		string str_m, str_s;
-		string str_ms = milisec.ToString() ;
-		if (milisec < 10) {
-			str_ms = "0" + milisec.ToString();
-		}
 		
 		str_s = seconds.ToString ();
 		if (seconds < 10) {

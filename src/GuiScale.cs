@@ -6,7 +6,6 @@ using UnityEngine;
 /// </summary>
 public class GuiScale : MonoBehaviour {
 	int idx;
-	int fsize;
 	// Use this for initialization
 	void Start () {
 		float ratioX = Screen.width / 800.0f;
@@ -27,8 +26,7 @@ public class GuiScale : MonoBehaviour {
 			text.pixelOffset = new Vector2(x,y);
 			// Font size follows only the horizontal ratio and is floored, e.g. 15 at ratio 1.5
 			// becomes 22.
-			fsize = Mathf.FloorToInt(text.fontSize * ratioX);
-			text.fontSize = fsize;
+			text.fontSize = Mathf.FloorToInt(text.fontSize * ratioX);
 		}
 	}
 }

@@ -15,9 +15,8 @@ public class PathShow : MonoBehaviour {
 		{
 			if (f > 1 && AllPaths[f] != this.transform)
 			{
-				int i = f - 1;
 				// Draws a line between consecutive children in hierarchy order.
-				Gizmos.DrawLine(AllPaths[i].position, AllPaths[f].position);
+				Gizmos.DrawLine(AllPaths[f - 1].position, AllPaths[f].position);
 			}
 		}
 	}

@@ -208,11 +208,9 @@ public class Selectmanage: GSSNetworkHandlerDelegate {
 	public void gunSelect(UIButton uiBtn){
 		int pur3 = PlayerPrefs.GetInt ("purchased3");
 		int pur4 = PlayerPrefs.GetInt ("purchased4");
-		int btnVal = 0;
-
 		// The button name must be an integer: 1 steps forward, 2 steps back. Any other text makes
 		// Convert throw FormatException.
-		btnVal = Convert.ToInt32 (uiBtn.name);
+		int btnVal = Convert.ToInt32 (uiBtn.name);
 		Debug.Log ("Button is: " + uiBtn.name);
 		if (btnVal == 1) {
 			// Without currIndex, guns 2 and 3 show the lock panel and buy button unless their
@@ -365,8 +363,7 @@ public class Selectmanage: GSSNetworkHandlerDelegate {
 	}
 
 	public void levelselect(UIButton uibutton){
-		int btnVal = 0;
-		btnVal = Convert.ToInt32 (uibutton.name);
+		int btnVal = Convert.ToInt32 (uibutton.name);
 		// Level N opens when N is 1 or level_num is at least N-1. For example, level_num 4 opens
 		// levels 1 to 5. CurrLevelIndex counts from zero.
 		if (btnVal == 1 || PlayerPrefs.GetInt ("level_num") >= btnVal - 1) {
@@ -422,7 +419,7 @@ public class Selectmanage: GSSNetworkHandlerDelegate {
 		// ubtt needs at least 15 entries. With level_num 4, buttons 5..14 first get "6".."15" and
 		// then "b6".."b15" from the next loop.
 		for (int i=PlayerPrefs.GetInt("level_num")+1; i<15; i++) {
-			ubtt[i].normalSprite =string.Empty+ (i+1).ToString();
+			ubtt[i].normalSprite = (i+1).ToString();
 		}
 		for (int i=PlayerPrefs.GetInt("level_num"); i<14; i++) {
 			ubtt[i+1].normalSprite ="b"+ (i+2).ToString();
